@@ -14,7 +14,7 @@ namespace Mirinex.Lang.CS.Hunspell
 	public class Hunspell : IStemmer
 	{
 		static Dictionary<string, Hunspell> instances;
-		static HashSet<string> stopWords;
+		HashSet<string> stopWords;
 		NHunspell.Hunspell hunspell = null;
 		static string rootDir;
 		static object lockObj;
@@ -31,7 +31,6 @@ namespace Mirinex.Lang.CS.Hunspell
 		static Hunspell()
 		{
 			instances = new Dictionary<string, Hunspell>();
-			stopWords = new HashSet<string> { };
 			rootDir = "";
 			lockObj = new object();
 			var path1 = Assembly.GetExecutingAssembly().Location;
