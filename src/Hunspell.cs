@@ -23,10 +23,10 @@ namespace Mirinex.Lang.CS.Hunspell
 			var l = lang.Replace("_", "-");
 
 
-			hunspell = new NHunspell.Hunspell(rootDir + @"\" + lang + ".aff", rootDir + @"\" + lang + ".dic");
+			hunspell = new NHunspell.Hunspell(Path.Combine(rootDir, lang + ".aff"), Path.Combine(rootDir, lang + ".dic"));
 
 			stopWords = new HashSet<string> { };
-			File.ReadAllLines(rootDir + @"\" + lang + ".stopwords").ToList().ForEach(m => stopWords.Add(m));
+			File.ReadAllLines(Path.Combine(rootDir, lang + ".stopwords")).ToList().ForEach(m => stopWords.Add(m));
 		}
 		static Hunspell()
 		{
