@@ -20,9 +20,6 @@ namespace Mirinex.Lang.CS.Hunspell
 		static object lockObj;
 		Hunspell(string lang)
 		{
-			var l = lang.Replace("_", "-");
-
-
 			hunspell = new NHunspell.Hunspell(Path.Combine(rootDir, lang + ".aff"), Path.Combine(rootDir, lang + ".dic"));
 
 			stopWords = new HashSet<string> { };
