@@ -28,10 +28,8 @@ namespace Mirinex.Lang.CS.Hunspell
 		static Hunspell()
 		{
 			instances = new Dictionary<string, Hunspell>();
-			rootDir = "";
 			lockObj = new object();
-			var path1 = Assembly.GetExecutingAssembly().Location;
-			rootDir = Path.GetDirectoryName(path1);
+			rootDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 		}
 
 
