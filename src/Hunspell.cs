@@ -22,8 +22,7 @@ namespace Mirinex.Lang.CS.Hunspell
 		{
 			hunspell = new NHunspell.Hunspell(Path.Combine(rootDir, lang + ".aff"), Path.Combine(rootDir, lang + ".dic"));
 
-			stopWords = new HashSet<string> { };
-			File.ReadAllLines(Path.Combine(rootDir, lang + ".stopwords")).ToList().ForEach(m => stopWords.Add(m));
+			stopWords = new HashSet<string>(File.ReadAllLines(Path.Combine(rootDir, lang + ".stopwords")));
 		}
 		static Hunspell()
 		{
